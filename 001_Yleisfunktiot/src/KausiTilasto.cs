@@ -1,7 +1,6 @@
 using System;
 using System.Collections;
 using Yleisfunktiot;
-using Joukkueenhallinta;
 
 namespace Yleisfunktiot {
     [Serializable]
@@ -246,6 +245,47 @@ namespace Yleisfunktiot {
         #region Muodostimet
         public HarjoitusTilasto() { _Vuosi = Vuosi; }
         public HarjoitusTilasto(int Vuosi) {
+            _Vuosi = Vuosi;
+        }
+        #endregion
+
+        #region Private muuttujat
+        private int _Vuosi = KausiVuosi.Vuosi1();
+        private ArrayList _PelaajienTilastot = new ArrayList();
+        private ArrayList _MaalivahtienTilastot = new ArrayList();
+        private ArrayList _JoukkueidenTilastot = new ArrayList();
+        private ArrayList _OtteluTilastot = new ArrayList();
+        #endregion
+
+        #region Julkinen
+        public int Vuosi {
+            get { return _Vuosi; }
+            set { _Vuosi = value; }
+        }
+        public ArrayList PelaajienTilastot {
+            get { return _PelaajienTilastot; }
+            set { _PelaajienTilastot = value; }
+        }
+        public ArrayList MaalivahtienTilastot {
+            get { return _MaalivahtienTilastot; }
+            set { _MaalivahtienTilastot = value; }
+        }
+        public ArrayList JoukkueidenTilastot {
+            get { return _JoukkueidenTilastot; }
+            set { _JoukkueidenTilastot = value; }
+        }
+        public ArrayList OtteluTilastot {
+            get { return _OtteluTilastot; }
+            set { _OtteluTilastot = value; }
+        }
+        #endregion
+    }
+
+    [Serializable]
+    public class AllStarTilasto {
+        #region Muodostimet
+        public AllStarTilasto() { }
+        public AllStarTilasto(int Vuosi) {
             _Vuosi = Vuosi;
         }
         #endregion

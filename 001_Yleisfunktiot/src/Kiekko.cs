@@ -363,7 +363,7 @@ namespace Yleisfunktiot
                 }
                 else if (PlkmOma == PlkmVas)
                 {
-                    if ((TaktiikkaVas == Taktiikka.Normal) || (TaktiikkaVas == Taktiikka.NA))
+                    if ((TaktiikkaVas == Taktiikka.Normal) || (TaktiikkaVas == Taktiikka.Pressure))
                     {
                         _Teksti += Environment.NewLine + "Normal && pressure: vain kolme B:tä jää voimaan";
                         Super = true;
@@ -423,7 +423,7 @@ namespace Yleisfunktiot
                 }
                 else
                 {
-                    if ((PlkmOma == PlkmVas) && ((TaktiikkaVas == Taktiikka.Normal) || (TaktiikkaVas == Taktiikka.NA)))
+                    if ((PlkmOma == PlkmVas) && ((TaktiikkaVas == Taktiikka.Normal) || (TaktiikkaVas == Taktiikka.Pressure)))
                     {
                         _Teksti += Environment.NewLine + "Normal && pressure: vain kolme B:tä jää voimaan";
                         Super = true;

@@ -47,7 +47,7 @@ namespace Yleisfunktiot
 				if (Pelaaja.FirstName != "")
 				{
 					_PelaajanInfoTeksti = Pelaaja.D().ToString() + "/" + Pelaaja.Cl().ToString() + Pelaaja.Arvorivi.Substring(3);
-					if (Pelaaja.Tilasto.Loukkaantumistyyppi != LoukkaantumisTyyppi.Loukkaantumista)
+					if (Pelaaja.Tilasto.Loukkaantumistyyppi != Loukkaantunut.Ei)
 					{
 						_PelaajanTaustaVari = Color.Black;
 						_VaaranPaikanTaustaVari = Color.Black;
@@ -58,7 +58,7 @@ namespace Yleisfunktiot
 						_PelaajanTekstiVari2 = Color.White;
 						_PelaajanInfoTeksti = "LOUKK: " + Pelaaja.Tilasto.Loukkaantumistyyppi.ToString();;
 					}
-					else if (Pelaaja.Tilasto.Rangaistukset.Penantyyppi != PenaltyTypes.NULL)
+					else if (Pelaaja.Tilasto.Rangaistukset.Penantyyppi != Penaluokka.Eipenaa)
 					{
 						_PelaajanTaustaVari = Color.Black;
 						_VaaranPaikanTaustaVari = Color.Black;

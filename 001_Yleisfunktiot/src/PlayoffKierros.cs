@@ -67,7 +67,7 @@ namespace Yleisfunktiot
 				{
 					LisataankoSiihen = true;
 				}
-				string OsaOttekysymys = Ottelu.OsaOttelu;
+				int OsaOttekysymys = Ottelu.OsaOttelu;
 				if (LisataankoSiihen)
 				{
 					TutkittavaSarja.LisaaOttelu(Ottelu); 
