@@ -66,7 +66,7 @@ namespace Yleisfunktiot
                 if ((PlkmVas == 4) && (_Tarkennuspaikka == Paikka.C))
                     Vaarallisuus = true;
                 else if (PlkmVas == 3)
-                    if ((_Tarkennuspaikka == Paikka.LD) || (_Tarkennuspaikka == Paikka.RW))
+                    if ((_Tarkennuspaikka == Paikka.LW) || (_Tarkennuspaikka == Paikka.RW))
                         Vaarallisuus = true;
             }
             else if (First == Maalivahtikooditulos.F) //Maalivahdin epäonnistuminen -> Aloitus
@@ -111,7 +111,7 @@ namespace Yleisfunktiot
                 }
                 else if (PlkmOma == 3)
                 {
-                    if ((_Tarkennuspaikka == Paikka.LD) || (_Tarkennuspaikka == Paikka.RW))
+                    if ((_Tarkennuspaikka == Paikka.LW) || (_Tarkennuspaikka == Paikka.RW))
                         Vaarallisuus = true;
                     else
                         //Löysä heitto, joka ei synny tai syöttö- tappioon, jos paikka tyhjä
@@ -138,7 +138,7 @@ namespace Yleisfunktiot
                 }
                 else if (PlkmVas == 3)
                 {
-                    if ((_Tarkennuspaikka == Paikka.LD) || (_Tarkennuspaikka == Paikka.RW))
+                    if ((_Tarkennuspaikka == Paikka.LW) || (_Tarkennuspaikka == Paikka.RW))
                         Vaarallisuus = true;
                     else
                         //Löysä heitto, joka ei synny tai syöttö- tappioon, jos paikka tyhjä

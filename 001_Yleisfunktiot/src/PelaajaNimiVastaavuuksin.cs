@@ -52,8 +52,8 @@ namespace Yleisfunktiot
 		// Use in sorting
 		public int CompareTo(object other)
 		{
-			PelaajaNimi PtOther = (PelaajaNimi) other;
-			return string.Compare(_Nimi.ToString(), PtOther.ToString());
+			PelaajaNimiVastaavuuksin PtOther = (PelaajaNimiVastaavuuksin) other;
+			return string.Compare(_Nimi.ToString(), PtOther._Nimi.ToString());
 		}
 		public PelaajaNimi EiVastaava(int idx)
 		{

@@ -52,12 +52,12 @@ namespace Yleisfunktiot
             else if(Nopat[1] == 8)
             {
                 _Penatyyppi = Pena.ExtraF;
-                _Teksti = "E -> Tappelu: Aloittajalle ja vastapuolelle viitoset ja lisäksi vastapuolen joukkuetoveri jolla on korkein MI saa kakkosen";
+                _Teksti = "F -> Tappelu: Aloittajalle ja vastapuolelle viitoset ja lisäksi vastapuolen joukkuetoveri jolla on korkein MI saa kakkosen";
             }
             else if(Nopat[1] == 9)
             {
                 _Penatyyppi = Pena.ExtraI;
-                _Teksti = "H -> Joukkotappelu: Aloittajalle ja vastapuolelle ja lisäksi molemmilta korkeimman MA-arvon pelaaja viitoselle";
+                _Teksti = "I -> Joukkotappelu: Aloittajalle ja vastapuolelle ja lisäksi molemmilta korkeimman MA-arvon pelaaja viitoselle";
             }
             else //A-koodi
             {

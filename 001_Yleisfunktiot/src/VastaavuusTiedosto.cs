@@ -73,9 +73,9 @@ namespace Yleisfunktiot
     }
     public int CompareTo(object other)
     {
-      // The argument is cast to Player, and the two Name() results are compared with
+      // The argument is cast to VastaavuusTiedosto, and the two Name() results are compared with
       // culture-sensitive String.Compare.
-      Player ApuNimi=(Player)other;
+      VastaavuusTiedosto ApuNimi=(VastaavuusTiedosto)other;
       return String.Compare(Name(),ApuNimi.Name());
     }
 
@@ -92,7 +92,6 @@ namespace Yleisfunktiot
       set
       {
         _Pelipaikka=value;
-        _Name=_Pelipaikka+", "+value;
       }
     }
   }
