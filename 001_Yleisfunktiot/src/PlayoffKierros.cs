@@ -128,6 +128,8 @@ namespace Yleisfunktiot
 			else
             {
 				ValitusOK Virhe = new ValitusOK("Kierros ei täsmää", "Sarjan kierros ei täsmää kierroksen kierroksen kanssa");
+				Virhe.ShowDialog();
+				Virhe.Dispose();
 			}
 		}
 
