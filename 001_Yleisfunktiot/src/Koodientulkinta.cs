@@ -32,7 +32,7 @@ namespace Yleisfunktiot
                     _Luku = (int)Char.GetNumericValue(Koodi, 0); 
                 }
             }
-            else if(Koodi.Contains("H") == true)
+            else if(Koodi.Contains("H") == true && Koodi.Contains("XH") == false)
             {
                 _Tulos = Kooditulos.H;
                 int indexH = Koodi.IndexOf("H");

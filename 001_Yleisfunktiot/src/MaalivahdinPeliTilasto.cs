@@ -365,7 +365,7 @@ namespace Yleisfunktiot
         }
         public int PIM()
         {
-            return (PenaMinor * 2) + (PenaMajor * 5) + (PenaMajorMinor * 7) + (PenaDoubleMinor * 4) + (PenaMisconduct * 10) + (PenaGameMisconduct * 10) + (PenaMatch * 5);
+            return (PenaMinor * 2) + (PenaMajor * 5) + (PenaMajorMinor * 7) + (PenaDoubleMinor * 4) + (PenaMisconduct * 10) + (PenaGameMisconduct * 10) + (PenaMatch * 10);
         }
         public int SA
         {
