@@ -19,6 +19,13 @@ static class Apu
         return p;
     }
 
+    public static Joukkue Joukkue(string Lyhytnimi)
+    {
+        var j = new Joukkue();
+        j.Lyhytnimi = Lyhytnimi;
+        return j;
+    }
+
     public static Goalie Maalivahti(string Rivi)
     {
         var g = new Goalie();
