@@ -171,6 +171,8 @@ namespace Yleisfunktiot
 				_Ottelut = value;
 				if (_Ottelut != null)
 				{
+					_KotietuJoukkueenVoitot = 0;
+					_ToisenJoukkueenVoitot = 0;
 					for (int o = 0; o < _Ottelut.Length; o++)
 					{
 						PlayoffOttelu ott2 = _Ottelut[o];
