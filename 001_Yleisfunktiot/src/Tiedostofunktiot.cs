@@ -34,10 +34,8 @@ namespace Yleisfunktiot
 			string Polku = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, Tiedosto);
 			foreach (string Rivi in File.ReadAllLines(Polku, Encoding.UTF8))
 			{
-				if (Rivi.Trim() == "")
-					continue;
-				string[] k = Rivi.Split(';');
-				Joukkueet.Add(new Joukkue(int.Parse(k[0]), k[1], k[2], k[3], k[4], k[5], k[6], k[7]));
+				string[] Kentat = Rivi.Split(';');
+				Joukkueet.Add(new Joukkue(int.Parse(Kentat[0]), Kentat[1], Kentat[2], Kentat[3], Kentat[4], Kentat[5], Kentat[6], Kentat[7]));
 			}
 			return Joukkueet;
 		}
