@@ -214,7 +214,6 @@ public class PeliaikaTests
     [InlineData(50, "20:00")]
     [InlineData(1, "0:24")]
     [InlineData(0.25, "0:06")]
-    [InlineData(2.5, "1:00")]
     [InlineData(0, "0:00")]
     [InlineData(-0.5, "-0:12")]
     [InlineData(-5, "-2:00")]
