@@ -53,6 +53,17 @@ public class KiekkoPelaajallaTests
     }
 
     [Fact]
+    public void Star_counts_injury_even_when_the_player_is_rested()
+    {
+        var p = Apu.Pelaaja("*");
+        p.Tilasto.INJ = -14;
+        var k = new KiekkoPelaajalla(Paikka.C, new[] { 3, 7, 2 }, p, Taktiikka.Normal, Taktiikka.Normal, 0, Puolustus, 0, true, false, false, 0, 5, 5, false, false, 0);
+        Assert.Contains("Loukkaantumisesta -14", k.Teksti());
+        Assert.NotEqual(Pelitapahtuma.Veto, k.Lopputulos());
+        Assert.Equal(Pelitapahtuma.Veto, Pelaa("*").Lopputulos());
+    }
+
+    [Fact]
     public void Pass_codes_compare_their_number_with_posts_and_checkers()
     {
         // P3 with four posts keeps the turnover chance, with two it is a clean pass.
@@ -87,8 +98,10 @@ public class KoodientulkintaTests
     [InlineData("H2 ", Kooditulos.H, 2)]
     [InlineData("H  ", Kooditulos.H, 0)]
     [InlineData("D5 ", Kooditulos.D, 5)]
+    [InlineData("D", Kooditulos.D, 0)]
     [InlineData("*  ", Kooditulos.Tahti, 0)]
     [InlineData("Pf2", Kooditulos.Pf, 2)]
+    [InlineData("Pf", Kooditulos.Pf, 0)]
     [InlineData("PP ", Kooditulos.PP, 0)]
     [InlineData("P  ", Kooditulos.P, 6)]
     [InlineData("P4 ", Kooditulos.P, 4)]

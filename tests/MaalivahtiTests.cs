@@ -72,6 +72,7 @@ public class KiekkoMaalivahdillaTests
         Assert.Equal(Maalivahtikooditulos.F, Ei.Lopputulos());
         Assert.Contains("Punainen noppa 4 -> Ei penaa", Ei.Teksti());
         Assert.Equal(Maalivahtikooditulos.X, T(Mv2, 3, 6).Lopputulos());
+        Assert.Equal(0, new KoodientulkintaG("X", false).Luku());
     }
 
     [Fact]

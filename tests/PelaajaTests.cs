@@ -37,6 +37,7 @@ public class PelaajaKorttiTests
         Assert.Equal(3, p.DDef());
         p.Arvorivi = "2/5 +S";
         Assert.Equal(5, p.Pass());
+        Assert.False(p.S());
         p.Arvorivi = "1/2";
         Assert.Equal("", p.Extras());
         Assert.Equal(0, p.Pass());
@@ -82,6 +83,7 @@ public class PelaajaKorttiTests
         Assert.Equal(" F   F?  LW  rw  R   X3 ", g.Kortti[0]);
         Assert.Equal(" rw ", g.Korttikoodit(4, 12));
         Assert.Equal("2*  LW? ", Apu.Maalivahti("2* LW? F F F F").Kortti[10].Substring(0, 8));
+        Assert.Equal(Apu.Maalivahti("F F F F F").Kortti, Apu.Maalivahti(" F F F F F").Kortti);
         Assert.Equal(Paikka.RD, g.Rebound(5));
         Assert.Equal(Paikka.C, g.Roll(6));
         g.GPteam = 82;

@@ -67,6 +67,8 @@ public class PelinTilastoTests
         Mv.GA = 2;
         Assert.Equal(50 + 30 - 30, Mv.Points());
         Assert.Equal(25, new ThreeStarsPointSystem { Tie = 1 }.Points());
+        var Wgg = new ThreeStarsPointSystem { G = 1, WGG = 1 };
+        Assert.Equal(30 - 15, Wgg.Points());
         Assert.True(t.CompareTo(Mv) > 0);
     }
 

@@ -165,7 +165,7 @@ namespace Yleisfunktiot
                     {
                         rr = rr.Remove(rr.Length - 1);
                     }
-                    while (rr.Substring(0) == " ")
+                    while (rr.Substring(0, 1) == " ")
                     {
                         rr = rr.Substring(1);
                     }

@@ -377,7 +377,7 @@ namespace Yleisfunktiot {
                     _Points += 30;
             }
             if (_G > 0) {
-                if (_PPG > 0 || _SHG > 0 || _GWG > 0 || _GTG > 0 || OTG > 0) {
+                if (_PPG > 0 || _SHG > 0 || _GWG > 0 || _GTG > 0 || OTG > 0 || _WGG > 0) {
                     _Teksti += " (";
                     bool a = false;
                     if (_PPG > 0) {
@@ -419,7 +419,7 @@ namespace Yleisfunktiot {
                 }
             }
             if (this._Win > 0) {
-                _Points = 50;
+                _Points += 50;
                 _Teksti = "Win";
             } else if (this._Tie > 0) {
                 _Points += 25;

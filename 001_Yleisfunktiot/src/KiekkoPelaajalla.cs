@@ -90,7 +90,7 @@ namespace Yleisfunktiot
             }
             else if (Tuloskoodi.Tulos== Kooditulos.Tahti)
             {
-                if(Pelaaja.Tilasto.NvetoMod() < 0)
+                if(Pelaaja.Tilasto.NvetoMod() < 0 || Pelaaja.Tilasto.INJ < 0)
                 {
                     Tuloskoodi.Luku = 15;
                     if (Pelaaja.Tilasto.NvetoMod() < 0) { Tuloskoodi.Luku += Pelaaja.Tilasto.NvetoMod(); _Teksti = _Teksti + Environment.NewLine + "Ylipeluutuksesta " + Pelaaja.Tilasto.NvetoMod().ToString(); }

@@ -49,7 +49,10 @@ namespace Yleisfunktiot
             {
                 _Tulos = Kooditulos.D;
                 int indexD = Koodi.IndexOf("D");
-                _Luku = (int)Char.GetNumericValue(Koodi, indexD + 1);
+                if(Koodi.Length > indexD + 1)
+                {
+                    _Luku = (int)Char.GetNumericValue(Koodi, indexD + 1);
+                }
             }
             else if(Koodi.Contains("*") == true)
             {
@@ -65,7 +68,10 @@ namespace Yleisfunktiot
             {
                 _Tulos = Kooditulos.Pf;
                 int indexP = Koodi.IndexOf("f");
-                _Luku = (int)Char.GetNumericValue(Koodi, indexP + 1);
+                if(Koodi.Length > indexP + 1)
+                {
+                    _Luku = (int)Char.GetNumericValue(Koodi, indexP + 1);
+                }
             }
             else if(Koodi.Contains("PP") == true)
             {

@@ -75,7 +75,7 @@ namespace Yleisfunktiot
             { 
                  _Tulos = Maalivahtikooditulos.X;
                 int Luvun_indeksi = Koodi.IndexOf("X");
-                if (Char.IsNumber(Koodi, Luvun_indeksi + 1)) { _Luku = (int)Char.GetNumericValue(Koodi, Luvun_indeksi + 1); }
+                if (Koodi.Length > Luvun_indeksi + 1 && Char.IsNumber(Koodi, Luvun_indeksi + 1)) { _Luku = (int)Char.GetNumericValue(Koodi, Luvun_indeksi + 1); }
                 else {_Luku = 0; }
             }
             else 

@@ -1077,7 +1077,7 @@ namespace Yleisfunktiot
             {
                 c = -14;
             }
-            else if (_PeliRuudut > -75.0M && _PeliRuudut <= 70.0M)
+            else
             {
                 c = -15;
             }

@@ -296,7 +296,7 @@ namespace Yleisfunktiot
                     _Tahti = 1;
                     _Extras += "* ";
                 }
-                if (value.Contains("S"))
+                if (value.Replace("+S", "").Contains("S"))
                 {
                     _S = true;
                     _Extras += "S ";
@@ -448,7 +448,7 @@ namespace Yleisfunktiot
             set {
                 _MIN = value;
                 _Tilasto.PeliMIN = value;
-                double vaihtojoinject = value / 2;
+                double vaihtojoinject = value / 2.0;
                 _Vaihdot = "[" + Convert.ToString(vaihtojoinject) + "]";
                 _Tilasto.PeliRuudut = (value*5)* 0.5m;
                 _Kokonaisruudut = (value * 5) * 0.5m;

@@ -7,6 +7,7 @@ namespace Yleisfunktiot
     {
         private decimal _Ruudut = 0.0m;
         private String _Teksti ="0:00";
+        private static Random _Satunnainen = new Random();
         
         public Aika(decimal Ruudut, Boolean Satunnainen)
         {
@@ -16,7 +17,7 @@ namespace Yleisfunktiot
             int tekstiaika;
             if (Satunnainen)
             {
-                Random R = new Random();
+                Random R = _Satunnainen;
                 kolmkytneliesekunnin += R.Next(0, 24);
             }
             vissiaika = ((double)kolmkytneliesekunnin) / 60;
