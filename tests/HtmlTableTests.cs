@@ -47,6 +47,26 @@ public class HtmlTableTests
         Assert.Contains("<td bgcolor=#010203 align=Right", h);
         Assert.Contains("<td bgcolor=#FF0000 align=Right", h);
     }
+
+    [Fact]
+    public void Rows_keep_their_table_when_copied_replaced_or_inserted()
+    {
+        var t = new Table();
+        t.Rows.Add(new Row());
+        t.Rows[0].Cells.Add(new Cell("a"));
+        new RowCollection(t.Rows);
+        Assert.Contains("<tr><td bgcolor=#EFEFEF", new HtmlTable().GetHtml(t));
+        t.Rows = new RowCollection();
+        t.Rows.Add(new Row());
+        t.Rows[0].Cells.Add(new Cell("b"));
+        Assert.Contains("<tr><td bgcolor=#EFEFEF", new HtmlTable().GetHtml(t));
+        var r = new Row();
+        r.Cells.Add(new Cell("c"));
+        t.Rows.Insert(0, r);
+        string h = new HtmlTable().GetHtml(t);
+        Assert.Contains("<tr><td bgcolor=#EFEFEF align=Left style='border-top:none;border-left:none;border-bottom:solid gray 1.0pt;border-right:solid gray 1.0pt;background:#EFEFEF;padding:1.5pt 1.5pt 1.5pt 1.5pt'><p class=MsoNormal><font size=8 face=Tahoma color=#000000><span style='font-size:8pt;font-family:Tahoma'>c&nbsp;", h);
+        Assert.Contains("#FFFFFF;padding:1.5pt 1.5pt 1.5pt 1.5pt'><p class=MsoNormal><font size=8 face=Tahoma color=#000000><span style='font-size:8pt;font-family:Tahoma'>b&nbsp;", h);
+    }
 }
 
 public class HtmlGridTests

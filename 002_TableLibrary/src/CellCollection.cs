@@ -26,6 +26,7 @@ namespace TableLibrary
         
      public CellCollection(CellCollection value) : base()
      {
+        _row = value.Row;
         this.AddRange(value);
      }
 
@@ -86,6 +87,7 @@ namespace TableLibrary
         
      public  void Insert(int index, Cell value)
      {
+        value.Row = this.Row;
         List.Insert(index, value);
      }
         

@@ -228,7 +228,7 @@ namespace TableLibrary
                     try
                     {
                         System.Windows.Forms.DataGridViewHeaderCell dgCell_tag = dataGrid.Rows[r].HeaderCell;
-                        cell_tag.Text = dgCell_tag.Tag.ToString();
+                        cell_tag.Text = System.Convert.ToString(dgCell_tag.Tag);
                         cell_tag.BackColor = dgCell_tag.Style.BackColor;
                         cell_tag.FontSetter.Bold = dgCell_tag.Style.Font.Bold;
                     }
@@ -243,7 +243,7 @@ namespace TableLibrary
                         System.Windows.Forms.DataGridViewCell dgCell = dataGrid[c, r];
                         try
                         {
-                            cell.Text = dgCell.Value.ToString();
+                            cell.Text = System.Convert.ToString(dgCell.Value);
                             cell.BackColor = dgCell.Style.BackColor;
                             cell.FontSetter.Bold = dgCell.Style.Font.Bold;
                         }
@@ -294,7 +294,7 @@ namespace TableLibrary
                         System.Windows.Forms.DataGridViewCell dgCell = dataGrid[c, r];
                         try
                         {
-                            cell.Text = dgCell.Value.ToString();
+                            cell.Text = System.Convert.ToString(dgCell.Value);
                             cell.BackColor = dgCell.Style.BackColor;
                             cell.FontSetter.Bold = dgCell.Style.Font.Bold;
                         }

@@ -26,6 +26,7 @@ namespace TableLibrary
         
 		public RowCollection(RowCollection value) : base()
 		{
+			_table = value.Table;
 			this.AddRange(value);
 		}
 
@@ -86,6 +87,7 @@ namespace TableLibrary
         
 		public  void Insert(int index, Row value)
 		{
+			value.Table = this.Table;
 			List.Insert(index, value);
 		}
         

@@ -154,6 +154,7 @@ namespace TableLibrary
 			{
 				return;
 			}
+			_rows.Table = this;
 			for(int i = 0; i < _rows.Count; i++)
 			{
 				_rows[i].Table = this;
@@ -201,6 +202,7 @@ namespace TableLibrary
 			set
 			{
 				_columnCount = value;
+				this.Columns.Clear();
 				for(int c = 0; c < _columnCount; c++)
 				{
 					this.Columns.Add(new Column(c, this));
