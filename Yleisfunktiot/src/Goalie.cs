@@ -105,10 +105,8 @@ namespace Yleisfunktiot
             {
                 _GP = value;
                 double t = value;
-                double g = Math.Round( (t * 48) / _GPteam);
-                _AHFGP = (int)g;
-                double ss = Math.Round((t * 82) / _GPteam);
-                _GP82 = (int)ss;
+                _AHFGP = (int)Math.Round((t * 48) / _GPteam);
+                _GP82 = (int)Math.Round((t * 82) / _GPteam);
             }
         }
         public int GPteam

@@ -65,9 +65,7 @@ namespace Yleisfunktiot
 			Manageri MUusi = (Manageri) other;
 			// Sorting compares whole display names, so first name orders before last name: "Ann
 			// Smith" comes before "Bob Adams".
-			int	AapaPoro = string.Compare(this.Name(), MUusi.Name());
-			
-			return AapaPoro;
+			return string.Compare(this.Name(), MUusi.Name());
 		}
 		
 		public string FirstName {

@@ -111,7 +111,7 @@ namespace Yleisfunktiot {
             return ss;
         }
         public string FO() {
-            return (Math.Round((double)FOint() / (double)GP, 1)).ToString();
+            return (Math.Round((double)FOint() / GP, 1)).ToString();
         }
         public string FOpros() {
             double x = 0;

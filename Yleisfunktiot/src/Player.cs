@@ -210,10 +210,8 @@ namespace Yleisfunktiot
             {
                 _GP = value;
                 double t = value;
-                double g =Math.Round( (t *48) / _GPteam);
-                _AHFGP = (int)g;
-                double ss = Math.Round((t * 82) / _GPteam);
-                _GP82 = (int)ss;
+                _AHFGP = (int)Math.Round((t * 48) / _GPteam);
+                _GP82 = (int)Math.Round((t * 82) / _GPteam);
             }
         }
         public int AHFGPback
@@ -448,8 +446,7 @@ namespace Yleisfunktiot
             set {
                 _MIN = value;
                 _Tilasto.PeliMIN = value;
-                double vaihtojoinject = value / 2.0;
-                _Vaihdot = "[" + Convert.ToString(vaihtojoinject) + "]";
+                _Vaihdot = "[" + Convert.ToString(value / 2.0) + "]";
                 _Tilasto.PeliRuudut = (value*5)* 0.5m;
                 _Kokonaisruudut = (value * 5) * 0.5m;
             }
@@ -460,8 +457,7 @@ namespace Yleisfunktiot
         }
         public void JatkoEraRuutuLisays()
         {
-            decimal ptiuhetc= (2)*(_Kokonaisruudut)/(5);
-            this._Tilasto.PeliRuudut += Math.Truncate(ptiuhetc)/(2); 
+            this._Tilasto.PeliRuudut += Math.Truncate(2 * _Kokonaisruudut / 5) / 2;
         }
 
         public int Pass()
@@ -530,7 +526,7 @@ namespace Yleisfunktiot
             set
             {
                 _Kortti = value;
-                _Korttiteksti = (String)value[0];
+                _Korttiteksti = value[0];
                 for (int rivi = 0; rivi < 11; rivi++)
                 {
                     if (rivi > 0)
