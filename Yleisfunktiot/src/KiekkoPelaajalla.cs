@@ -1,6 +1,4 @@
 using System;
-using System.CodeDom;
-using System.Security.AccessControl;
 
 namespace Yleisfunktiot
 {
@@ -191,9 +189,9 @@ namespace Yleisfunktiot
                 }
                 else
                 {
-                    int JanoarvoYhteensa = Puolustus[3] + Puolustus[4];
-                    _Teksti = _Teksti + "Pakkien puolustusarvot: " + Puolustus[3].ToString() + "+" + Puolustus[4].ToString() + "=" + JanoarvoYhteensa.ToString() + Environment.NewLine;
-                    if (Tuloskoodi.Luku < JanoarvoYhteensa)
+                    int PuolustusarvoYhteensa = Puolustus[3] + Puolustus[4];
+                    _Teksti = _Teksti + "Pakkien puolustusarvot: " + Puolustus[3].ToString() + "+" + Puolustus[4].ToString() + "=" + PuolustusarvoYhteensa.ToString() + Environment.NewLine;
+                    if (Tuloskoodi.Luku < PuolustusarvoYhteensa)
                     {
                         SyottoTaiMenetys SM = new SyottoTaiMenetys(nopat[2], Pelaaja, PlkmOma, PlkmVas, Pelipaikka, true, KuudesOma, KuudesVas);
                         _Teksti = _Teksti + SM.Teksti();
@@ -339,11 +337,11 @@ namespace Yleisfunktiot
             else if (Tuloskoodi.Tulos == Kooditulos.PP)
             {
                 _Teksti = _Teksti + Environment.NewLine;
-                bool paidi = false;
-                if(PlkmOma > PlkmVas) { paidi = false; _Teksti = _Teksti + "Ylivoima" + Environment.NewLine; }
-                else if(PlkmOma < PlkmVas) { paidi = true; _Teksti = _Teksti + "Alivoima" + Environment.NewLine; }
-                else { paidi = true; _Teksti = _Teksti + "Tasakentät" + Environment.NewLine; }
-                SyottoTaiMenetys SM = new SyottoTaiMenetys(nopat[2], Pelaaja, PlkmOma, PlkmVas, Pelipaikka, paidi, KuudesOma, KuudesVas);
+                bool Menetys = false;
+                if(PlkmOma > PlkmVas) { Menetys = false; _Teksti = _Teksti + "Ylivoima" + Environment.NewLine; }
+                else if(PlkmOma < PlkmVas) { Menetys = true; _Teksti = _Teksti + "Alivoima" + Environment.NewLine; }
+                else { Menetys = true; _Teksti = _Teksti + "Tasakentät" + Environment.NewLine; }
+                SyottoTaiMenetys SM = new SyottoTaiMenetys(nopat[2], Pelaaja, PlkmOma, PlkmVas, Pelipaikka, Menetys, KuudesOma, KuudesVas);
                 _Teksti = _Teksti + SM.Teksti();
                 _Lopputulos = SM.Lopputulos();
                 _Tarkennuspaikka = SM.SyottoTaiMenetysPaikka();

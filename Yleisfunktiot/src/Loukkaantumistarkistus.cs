@@ -10,11 +10,11 @@ namespace Yleisfunktiot
 
         public Loukkaantumistarkistus(int sininen, int valkoiset, int tolpat)
         {
-            int einollaan = sininen -1;
+            int sininenMiinusYksi = sininen -1;
             
-            if(tolpat >= einollaan)
+            if(tolpat >= sininenMiinusYksi)
             {
-                _Teksti = "Tolppia " + tolpat + " ja sininen -1 = " + einollaan + Environment.NewLine + "-> Loukkaantuu" + Environment.NewLine;
+                _Teksti = "Tolppia " + tolpat + " ja sininen -1 = " + sininenMiinusYksi + Environment.NewLine + "-> Loukkaantuu" + Environment.NewLine;
                 switch(tolpat)
                 {
                     case 0:
@@ -142,7 +142,7 @@ namespace Yleisfunktiot
             }
             else
             {
-                _Teksti = "Tolppia " + tolpat + " ja sininen -1 = " + einollaan + Environment.NewLine + "-> Ei loukkaannu";
+                _Teksti = "Tolppia " + tolpat + " ja sininen -1 = " + sininenMiinusYksi + Environment.NewLine + "-> Ei loukkaannu";
             }
         }
         public Loukkaantumistulos Tulos()

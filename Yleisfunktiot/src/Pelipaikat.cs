@@ -17,74 +17,74 @@ namespace Yleisfunktiot
 		// Create an ArrayList containing all eligible goalies
 		public static ArrayList Maalivahtipaikat(ArrayList Kaikkimaalivahdit)
 		{
-			ArrayList Kaytettavuus = new ArrayList();
+			ArrayList Kaytettavat = new ArrayList();
 			for(int Mvid = 0; Mvid < Kaikkimaalivahdit.Count; Mvid++)
 			{
 				// Every element must be a Goalie, or the cast throws InvalidCastException; no
 				// filter is applied.
 				Goalie Gt = (Goalie) Kaikkimaalivahdit[Mvid];
-				Kaytettavuus.Add(Gt); 
+				Kaytettavat.Add(Gt); 
 			}
-			return Kaytettavuus;
+			return Kaytettavat;
 		}
 		// Create ArrayList containing all players eligible in the given position
 		public static ArrayList PaikanPelaajat(ArrayList KaikkiPelaajat, string Paikka, bool Vaarapaikka)
 		{
-			ArrayList Kaytettavuus = new ArrayList();
+			ArrayList Kaytettavat = new ArrayList();
 			// First store players in the correct position
-			for(int Mvid = 0; Mvid < KaikkiPelaajat.Count; Mvid++)
+			for(int i = 0; i < KaikkiPelaajat.Count; i++)
 			{
-				Player Gt = (Player) KaikkiPelaajat[Mvid];
+				Player Pelaaja = (Player) KaikkiPelaajat[i];
 				// Paikka is compared exactly and case-sensitively, so any value other than LW, C,
 				// RW, LD or RD adds nobody and gives an empty list.
 				if (string.Compare(Paikka, "LW") == 0)
 				{
-					if (Gt.LW())
+					if (Pelaaja.LW())
 					{
-						Kaytettavuus.Add(Gt);
+						Kaytettavat.Add(Pelaaja);
 					}
-					else if (Vaarapaikka && (Gt.C() || Gt.RW()))
+					else if (Vaarapaikka && (Pelaaja.C() || Pelaaja.RW()))
 					{
-						Kaytettavuus.Add(Gt);
+						Kaytettavat.Add(Pelaaja);
 					}
 				}
 				else if (string.Compare(Paikka, "C") == 0)
 				{
-					if (Gt.C())
+					if (Pelaaja.C())
 					{
-						Kaytettavuus.Add(Gt);
+						Kaytettavat.Add(Pelaaja);
 					}
-					else if (Vaarapaikka && (Gt.LW() || Gt.RW()))
+					else if (Vaarapaikka && (Pelaaja.LW() || Pelaaja.RW()))
 					{
-						Kaytettavuus.Add(Gt);
+						Kaytettavat.Add(Pelaaja);
 					}
 				}
 				else if (string.Compare(Paikka, "RW") == 0)
 				{
-					if (Gt.RW())
+					if (Pelaaja.RW())
 					{
-						Kaytettavuus.Add(Gt);
+						Kaytettavat.Add(Pelaaja);
 					}
-					else if (Vaarapaikka && (Gt.LW() || Gt.C()))
+					else if (Vaarapaikka && (Pelaaja.LW() || Pelaaja.C()))
 					{
-						Kaytettavuus.Add(Gt);
+						Kaytettavat.Add(Pelaaja);
 					}
 				}
 				else if (string.Compare(Paikka, "LD") == 0 || string.Compare(Paikka, "RD") == 0)
 				{
 					// LD and RD share one pool; with Vaarapaikka set, every remaining player is
 					// added whatever his other flags.
-					if (Gt.LD() || Gt.RD())
+					if (Pelaaja.LD() || Pelaaja.RD())
 					{
-						Kaytettavuus.Add(Gt);
+						Kaytettavat.Add(Pelaaja);
 					}
 					else if (Vaarapaikka)
 					{
-						Kaytettavuus.Add(Gt);
+						Kaytettavat.Add(Pelaaja);
 					}
 				}
 			}
-			return Kaytettavuus;
+			return Kaytettavat;
 		}
 
 	

@@ -159,7 +159,7 @@ namespace Yleisfunktiot
 				
 		}
 	}
-		#region ValitussKysymysOKCancelActKaikki
+		#region ValitusOKCancelKaikki
 		/// <summary>
 		/// Summary description for ValitusOKCancelKaikki.
 		/// </summary>
@@ -310,8 +310,7 @@ namespace Yleisfunktiot
 				this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
 				this.MaximizeBox = false;
 				this.MinimizeBox = false;
-				this.Name = "ValitusOKCancelKaikki"
-				;
+				this.Name = "ValitusOKCancelKaikki";
 				this.ShowIcon = false;
 				this.SizeGripStyle = System.Windows.Forms.SizeGripStyle.Hide;
 				this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
@@ -325,7 +324,7 @@ namespace Yleisfunktiot
 			#endregion
 		}
 
-		#endregion ValitussKysymysOKCancelActKaikki	
+		#endregion ValitusOKCancelKaikki	
 
 		/// <summary>
 		/// Team data that sorts by city plus name. The parameterless and bool constructors build
@@ -990,47 +989,47 @@ namespace Yleisfunktiot
 				// Koodi {3,10,0} with Nopat {3,10,4} gives true, and Nopat {3,11,6} gives false.
 				// Both arrays need at least three elements whenever the comparison reaches index
 				// 2.
-				bool Friikki = false;
+				bool Rajoissa = false;
 				// A parsed code whose first digit is 0, like the {0,6,6} default, is in range of
 				// every Koodi.
 				if(Nopat[0] ==0)
 				{
-					Friikki = true;
+					Rajoissa = true;
 				}
 				else if(Nopat[0] < Koodi[0])
 				{
-					Friikki= true;
+					Rajoissa= true;
 				}
 				else if(Nopat[0] > Koodi[0])
 				{
-					Friikki= false;
+					Rajoissa= false;
 				}
 				else if(Nopat[1] < Koodi[1])
 				{
-					Friikki= true;
+					Rajoissa= true;
 				}
 				else if(Nopat[1] > Koodi[1])
 				{
-					Friikki= false;
+					Rajoissa= false;
 				}
 				else if(Koodi[2] == 0)
 				{
 					// A zero in the third place of Koodi accepts any third value once the first
 					// two are equal.
-					Friikki= true;
+					Rajoissa= true;
 				}
 				else
 				{
 					if(Nopat[2] <= Koodi[2])
 					{
-						Friikki= true;
+						Rajoissa= true;
 					}
 					else
 					{
-						Friikki= false;
+						Rajoissa= false;
 					}
 				}
-				return Friikki;
+				return Rajoissa;
 			}
 			/// <summary>
 			/// Adds every element, so an empty array gives 0.

@@ -67,7 +67,6 @@ namespace Yleisfunktiot
 				{
 					LisataankoSiihen = true;
 				}
-				int OsaOttekysymys = Ottelu.OsaOttelu;
 				if (LisataankoSiihen)
 				{
 					TutkittavaSarja.LisaaOttelu(Ottelu); 
@@ -90,7 +89,7 @@ namespace Yleisfunktiot
 		{
 			if (_Kierros == Sarja.Kierros)
 			{
-				bool SamaAsemasotaLoytyy = false;
+				bool SamaSarjaLoytyy = false;
 				for (int iSarja = 0; iSarja < _Sarjat.Length; iSarja++)
 				{
 					PlayoffSarja Tarkastelu = _Sarjat[iSarja];
@@ -99,7 +98,7 @@ namespace Yleisfunktiot
                     if (Sarja.KotietuJoukkue == Tarkastelu.KotietuJoukkue && Sarja.ToinenJoukkue == Tarkastelu.ToinenJoukkue)
                     {
                         ValitusOKCancel Vastaus = new ValitusOKCancel("Sarja on jo", "Korvataanko vanha?");
-                        SamaAsemasotaLoytyy = true;
+                        SamaSarjaLoytyy = true;
                         Vastaus.ShowDialog();
                         if (Vastaus.DialogResult == DialogResult.OK)
                         {
@@ -112,7 +111,7 @@ namespace Yleisfunktiot
                         }
                     }
 				}
-				if (SamaAsemasotaLoytyy == false)
+				if (SamaSarjaLoytyy == false)
 				{
 					// No duplicate was found, so the series is appended by copying into an array
 					// one longer.

@@ -93,7 +93,7 @@ namespace Yleisfunktiot
 			int KierroksenNumero = Sarja.Kierros;
 			if (KierroksenNumero > this._Kierrokset.Length)
 			{
-				// Datassa on kierroksia varauduttu jo valmiiksi, mutta pahempia kierroksia lisätään vasta kun niihin
+				// Datassa on kierroksia varauduttu jo valmiiksi, mutta myöhempiä kierroksia lisätään vasta kun niihin
 				// asti pelataan.
 				int Alku = _Kierrokset.Length;
 				// Example: with one round stored and a series for round 3, this adds empty rounds

@@ -12,44 +12,43 @@ namespace Yleisfunktiot
         public Aika(decimal Ruudut, Boolean Satunnainen)
         {
             _Ruudut = Ruudut;
-            decimal kolmkytneliesekunnin= Ruudut * 24;
-            double vissiaika;
-            int tekstiaika;
+            decimal sekunnit= Ruudut * 24;
+            double minuutit;
+            int kokonaisetMinuutit;
             if (Satunnainen)
             {
-                Random R = _Satunnainen;
-                kolmkytneliesekunnin += R.Next(0, 24);
+                sekunnit += _Satunnainen.Next(0, 24);
             }
-            vissiaika = ((double)kolmkytneliesekunnin) / 60;
-            tekstiaika = 0;
+            minuutit = ((double)sekunnit) / 60;
+            kokonaisetMinuutit = 0;
             if (Ruudut < 0)
             {
-                tekstiaika = (int)Math.Ceiling(vissiaika);
+                kokonaisetMinuutit = (int)Math.Ceiling(minuutit);
             }
             else if( Ruudut >0)
             {
-                tekstiaika = (int)Math.Floor(vissiaika);
+                kokonaisetMinuutit = (int)Math.Floor(minuutit);
             }
-            if (Ruudut < 0 && tekstiaika == 0)
+            if (Ruudut < 0 && kokonaisetMinuutit == 0)
             {
-                _Teksti = "-" + tekstiaika.ToString() + ":";
+                _Teksti = "-" + kokonaisetMinuutit.ToString() + ":";
             }
             else
             {
-                _Teksti = tekstiaika.ToString() + ":";
+                _Teksti = kokonaisetMinuutit.ToString() + ":";
             }
-            kolmkytneliesekunnin = (int)Math.Abs(kolmkytneliesekunnin - (60 * tekstiaika));
-            if (kolmkytneliesekunnin == 0)
+            sekunnit = (int)Math.Abs(sekunnit - (60 * kokonaisetMinuutit));
+            if (sekunnit == 0)
             {
                 _Teksti += "00";
             }
-            else if (kolmkytneliesekunnin < 10)
+            else if (sekunnit < 10)
             {
-                _Teksti = _Teksti + "0" + kolmkytneliesekunnin.ToString();
+                _Teksti = _Teksti + "0" + sekunnit.ToString();
             }
             else
             {
-                _Teksti += kolmkytneliesekunnin.ToString();
+                _Teksti += sekunnit.ToString();
             }
         }
 
